@@ -1,0 +1,10 @@
+namespace SmallBasicApplication
+{
+	static class EntryPoint
+	{
+		static void Main()
+		{
+			_SmallBasicProgram._Main();
+		}
+	}
+}
