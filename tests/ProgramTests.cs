@@ -31,8 +31,7 @@ public class ProgramTests
 	public void ShowsAccountDocumentAndVersion()
 	{
 		string output = Run("backend-install-complete", "alice\nsecret\n");
-		Assert.Contains("`alice`", output);
-		Assert.Contains("`secret`", output);
+		Assert.Contains("`alice`\n`secret`", output);
 		Assert.Contains("`my document`", output);
 		Assert.Contains("v2.1term build1312025p2sb", output);
 	}
