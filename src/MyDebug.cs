@@ -11,8 +11,8 @@ public class MyDebug
     public static void Write(string arg)
     {
         NameValueCollection settings = (NameValueCollection)ConfigurationSettings.GetConfig("mySection");
-        // The comparison is case-sensitive, so "True" or a missing key leaves logging off.
-        if (settings["debug"] != "true") return;
+        // The comparison is case-sensitive, so "True", a missing key or a missing section leaves logging off.
+        if (settings == null || settings["debug"] != "true") return;
         StreamWriter writer = File.AppendText(settings["fileName"]);
         writer.WriteLine(arg);
         writer.Close();
