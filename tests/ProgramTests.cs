@@ -30,14 +30,14 @@ public class ProgramTests
 	[Fact]
 	public void ShowsAccountDocumentAndVersion()
 	{
-		string output = Run("backend-install-complete", "alice\nsecret\n");
+		string output = Run("backend-install-complete", "alice\nsecret\n", "main.exe", "Program/colour.txt", "Program/a.txt");
 		Assert.Contains("`alice`\n`secret`", output);
 		Assert.Contains("`my document`", output);
 		Assert.Contains("v2.1term build1312025p2sb", output);
 	}
 
 	[Fact]
-	public void FourthFileEndsAsIncompleteInstall()
+	public void PartialInstallEndsAsIncomplete()
 	{
 		string output = Run("backend-install-incomplete", "", "extra.txt");
 		Assert.Contains("No active account", output);

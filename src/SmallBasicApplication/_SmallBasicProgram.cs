@@ -63,10 +63,10 @@ namespace SmallBasicApplication
 			// Clearing after the colours are set repaints the whole window in them, and it also
 			// wipes the folder, account and document lines written above.
 			Microsoft.SmallBasic.Library.TextWindow.Clear();
-			// && binds tighter than ||, so this reads as finstb containing "4", or else all three
-			// of finstb2 with "4", finstb3 with "6" and finstb4 with "3". The checks run on the
+			// && binds tighter than ||, so this reads as finstb lacking "4", or else all three of
+			// finstb2 lacking "4", finstb3 lacking "6" and finstb4 lacking "3". The checks run on the
 			// text form of each file or folder list.
-			if (Microsoft.SmallBasic.Library.Text.IsSubText(finstb, "4") || (Microsoft.SmallBasic.Library.Text.IsSubText(finstb2, "4") && Microsoft.SmallBasic.Library.Text.IsSubText(finstb3, "6")) && Microsoft.SmallBasic.Library.Text.IsSubText(finstb4, "3"))
+			if (!Microsoft.SmallBasic.Library.Text.IsSubText(finstb, "4") || (!Microsoft.SmallBasic.Library.Text.IsSubText(finstb2, "4") && !Microsoft.SmallBasic.Library.Text.IsSubText(finstb3, "6")) && !Microsoft.SmallBasic.Library.Text.IsSubText(finstb4, "3"))
 			{
 				Microsoft.SmallBasic.Library.TextWindow.WriteLine("ShellOS SB TERM INCOMPLETE INSTALL");
 				Microsoft.SmallBasic.Library.GraphicsWindow.Hide();
