@@ -14,10 +14,10 @@ namespace SmallBasicApplication
 		static Primitive usern;
 		static Primitive passw;
 		static Primitive verify;
-		static Primitive finstb;
-		static Primitive finstb2;
-		static Primitive finstb3;
-		static Primitive finstb4;
+		static Primitive files;
+		static Primitive folders;
+		static Primitive binfiles;
+		static Primitive programfiles;
 		internal static void _Main()
 		{
 			Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
@@ -29,7 +29,7 @@ namespace SmallBasicApplication
 			usern = Microsoft.SmallBasic.Library.File.ReadLine(userinfo, 1);
 			passw = Microsoft.SmallBasic.Library.File.ReadLine(userinfo, 2);
 			verify = "1=" + dir + "debug.exe;2=" + dir + "main.exe;3=" + dir + "SmallBasicLibrary.dll;";
-			finstb = verify;
+			files = verify;
 			Microsoft.SmallBasic.Library.TextWindow.WriteLine(dir);
 			Microsoft.SmallBasic.Library.TextWindow.WriteLine(Microsoft.SmallBasic.Library.File.GetTemporaryFilePath());
 			// An empty userinfo.txt counts as no account, and the two lines read from it are then
@@ -51,22 +51,22 @@ namespace SmallBasicApplication
 			{
 				Microsoft.SmallBasic.Library.TextWindow.WriteLine("`" + Microsoft.SmallBasic.Library.File.ReadContents(dir + "\\Documents\\sbdoc.txt") + "`");
 			}
-			// This replaces the verify string held in finstb, so the check below sees only the
+			// This replaces the verify string held in files, so the check below sees only the
 			// directory listing.
-			finstb = Microsoft.SmallBasic.Library.File.GetFiles(dir);
-			finstb2 = Microsoft.SmallBasic.Library.File.GetDirectories(dir);
-			finstb3 = Microsoft.SmallBasic.Library.File.GetFiles(dir + "\\Bin");
-			finstb4 = Microsoft.SmallBasic.Library.File.GetFiles(dir + "\\Program");
+			files = Microsoft.SmallBasic.Library.File.GetFiles(dir);
+			folders = Microsoft.SmallBasic.Library.File.GetDirectories(dir);
+			binfiles = Microsoft.SmallBasic.Library.File.GetFiles(dir + "\\Bin");
+			programfiles = Microsoft.SmallBasic.Library.File.GetFiles(dir + "\\Program");
 			// colour.txt holds the foreground on line 1 and the background on line 2.
 			Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = Microsoft.SmallBasic.Library.File.ReadLine(dir + "\\Program\\colour.txt", 2);
 			Microsoft.SmallBasic.Library.TextWindow.ForegroundColor = Microsoft.SmallBasic.Library.File.ReadLine(dir + "\\Program\\colour.txt", 1);
 			// Clearing after the colours are set repaints the whole window in them, and it also
 			// wipes the folder, account and document lines written above.
 			Microsoft.SmallBasic.Library.TextWindow.Clear();
-			// && binds tighter than ||, so this reads as finstb lacking "4", or else all three of
-			// finstb2 lacking "4", finstb3 lacking "6" and finstb4 lacking "3". The checks run on the
-			// text form of each file or folder list.
-			if (!Microsoft.SmallBasic.Library.Text.IsSubText(finstb, "4") || (!Microsoft.SmallBasic.Library.Text.IsSubText(finstb2, "4") && !Microsoft.SmallBasic.Library.Text.IsSubText(finstb3, "6")) && !Microsoft.SmallBasic.Library.Text.IsSubText(finstb4, "3"))
+			// && binds tighter than ||, so this reads as files lacking "4", or else all three of folders
+			// lacking "4", binfiles lacking "6" and programfiles lacking "3". The checks run on the text
+			// form of each file or folder list.
+			if (!Microsoft.SmallBasic.Library.Text.IsSubText(files, "4") || (!Microsoft.SmallBasic.Library.Text.IsSubText(folders, "4") && !Microsoft.SmallBasic.Library.Text.IsSubText(binfiles, "6")) && !Microsoft.SmallBasic.Library.Text.IsSubText(programfiles, "3"))
 			{
 				Microsoft.SmallBasic.Library.TextWindow.WriteLine("ShellOS SB TERM INCOMPLETE INSTALL");
 				Microsoft.SmallBasic.Library.GraphicsWindow.Hide();
